@@ -211,7 +211,7 @@ public class TimerClass9 : MonoBehaviour
 	
 	void lateaye(){
 		
-		next = true ;
+		nex = true ;
 		
 	}
 	void Load(){
