@@ -69,35 +69,35 @@ public class Sounds : MonoBehaviour
 
         }
 
-        // Scene index and timer class are offset by two. Nothing here switches the menu track off
+        // Scenes 5 to 10 hold TimerClass3 to TimerClass8. Nothing here switches the menu track off
         // again.
-        if (Application.loadedLevel == 1 && TimerClass3.myTimer <= 25.0f)
+        if (Application.loadedLevel == 5 && TimerClass3.myTimer <= 25.0f)
         {
             soundMenu.SetActive(true);
         }
 
-        if (Application.loadedLevel == 2 && TimerClass4.myTimer <= 30.0f)
+        if (Application.loadedLevel == 6 && TimerClass4.myTimer <= 30.0f)
         {
             soundMenu.SetActive(true);
         }
 
-        if (Application.loadedLevel == 3 && TimerClass5.myTimer <= 35.0f)
+        if (Application.loadedLevel == 7 && TimerClass5.myTimer <= 35.0f)
         {
             soundMenu.SetActive(true);
         }
 
 
-        if (Application.loadedLevel == 4 && TimerClass6.myTimer <= 40.0f)
+        if (Application.loadedLevel == 8 && TimerClass6.myTimer <= 40.0f)
         {
             soundMenu.SetActive(true);
         }
 
-        if (Application.loadedLevel == 5 && TimerClass7.myTimer <= 45.0f)
+        if (Application.loadedLevel == 9 && TimerClass7.myTimer <= 45.0f)
         {
             soundMenu.SetActive(true);
         }
 
-        if (Application.loadedLevel == 6 && TimerClass8.myTimer <= 45.0f)
+        if (Application.loadedLevel == 10 && TimerClass8.myTimer <= 45.0f)
         {
             soundMenu.SetActive(true);
         }

@@ -45,6 +45,12 @@ public abstract class Play
         return GUI.drawn.Any(d => d.StartsWith("button customStyles[" + style + "] "));
     }
 
+    // The level clock's label, mm:ss:ff.
+    protected static string Clock()
+    {
+        return GUI.drawn.Single(d => System.Text.RegularExpressions.Regex.IsMatch(d, "\"\\d\\d:\\d\\d:\\d\\d\"$"));
+    }
+
     protected static T Script<T>() where T : Component
     {
         return Engine.Objects.SelectMany(o => o.Components).OfType<T>().First();
