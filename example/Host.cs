@@ -159,7 +159,8 @@ public static class Host
         object v = Convert.ChangeType(value, field.FieldType, CultureInfo.InvariantCulture);
         if (field.IsStatic)
             field.SetValue(null, v);
-        foreach (var script in Engine.Objects.SelectMany(o => o.Components).Where(type.IsInstanceOfType).Where(s => !field.IsStatic))
-            field.SetValue(script, v);
+        else
+            foreach (var script in Engine.Objects.SelectMany(o => o.Components).Where(type.IsInstanceOfType))
+                field.SetValue(script, v);
     }
 }
