@@ -10,7 +10,7 @@ using UnityEngine;
 public static class Host
 {
     public static TextWriter output = Console.Out;
-    static readonly Type[] clocks = { typeof(TimerClass), typeof(TimerClass1), typeof(TimerClass2), typeof(TimerClass3), typeof(TimerClass4),
+    public static readonly Type[] clocks = { typeof(TimerClass), typeof(TimerClass1), typeof(TimerClass2), typeof(TimerClass3), typeof(TimerClass4),
         typeof(TimerClass5), typeof(TimerClass6), typeof(TimerClass7), typeof(TimerClass8), typeof(TimerClass9) };
     static GUISkin skin;
 

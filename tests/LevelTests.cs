@@ -68,11 +68,11 @@ public class HudTests : Play
     public void H4_Restart_SetsThisScenesLevelRestart(int scene)
     {
         Run("load " + scene, "key Escape");
-        foreach (var clock in LevelTests.clocks)
+        foreach (var clock in Host.clocks)
             clock.GetField("levelRestart").SetValue(null, false);
         Input.Press(KeyCode.R);
         Engine.Frame();
-        var flags = LevelTests.clocks.Select(c => (bool)c.GetField("levelRestart").GetValue(null)).ToArray();
+        var flags = Host.clocks.Select(c => (bool)c.GetField("levelRestart").GetValue(null)).ToArray();
         Assert.Equal(Enumerable.Range(2, 10).Select(s => s == scene), flags);
     }
 
@@ -103,9 +103,6 @@ public class HudTests : Play
 
 public class LevelTests : Play
 {
-    public static readonly Type[] clocks = { typeof(TimerClass), typeof(TimerClass1), typeof(TimerClass2), typeof(TimerClass3), typeof(TimerClass4),
-        typeof(TimerClass5), typeof(TimerClass6), typeof(TimerClass7), typeof(TimerClass8), typeof(TimerClass9) };
-
     [Theory]
     [InlineData(2, 30)]
     [InlineData(3, 65)]
@@ -201,13 +198,13 @@ public class LevelTests : Play
     public void T4_SecondsAdded_ShownWhileMinThenClearedAfterThreeSeconds(int scene, string text)
     {
         string banner = "label customStyles[15] " + (scene == 6 ? "400 180" : "300 150") + " \"" + text + "\"";
-        Run("load " + scene, "set " + clocks[scene - 2].Name + ".min true");
+        Run("load " + scene, "set " + Host.clocks[scene - 2].Name + ".min true");
         Assert.Contains(banner, GUI.drawn);
         Run("wait 2.9");
         Assert.Contains(banner, GUI.drawn);
         Run("wait 0.2");
         Assert.DoesNotContain(banner, GUI.drawn);
-        Assert.False((bool)clocks[scene - 2].GetField("min").GetValue(null));
+        Assert.False((bool)Host.clocks[scene - 2].GetField("min").GetValue(null));
     }
 
     [Theory]
