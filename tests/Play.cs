@@ -1,3 +1,5 @@
+using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using UnityEngine;
@@ -31,8 +33,8 @@ public abstract class Play
     // Taps the middle of the first button drawn with that style.
     protected static void Press(int style)
     {
-        var n = GUI.drawn.First(d => d.StartsWith("button customStyles[" + style + "] ")).Split(' ').Skip(2).Select(float.Parse).ToArray();
-        Run("click " + (n[0] + n[2] / 2) + " " + (n[1] + n[3] / 2));
+        var n = GUI.drawn.First(d => d.StartsWith("button customStyles[" + style + "] ")).Split(' ').Skip(2).Select(w => float.Parse(w, CultureInfo.InvariantCulture)).ToArray();
+        Run(FormattableString.Invariant($"click {n[0] + n[2] / 2} {n[1] + n[3] / 2}"));
     }
 
     protected static bool Shows(string texture)
