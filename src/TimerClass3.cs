@@ -104,7 +104,7 @@ public class TimerClass3 : MonoBehaviour {
 		GUI.DrawTexture(new Rect(Screen.width * 0.02f, Screen.height * 0.02f, Screen.width * 0.3f, Screen.height * 0.15f), time);
 
 		if (next) {
-			if (PlayerPrefs.GetInt("done1") != 0) {
+			if (PlayerPrefs.GetInt("done1") == 0) {
 				PlayerPrefs.SetInt("max_levels", 1); 		
 				PlayerPrefs.SetInt("done1", 1);
 				PlayerPrefs.Save();

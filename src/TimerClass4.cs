@@ -138,9 +138,8 @@ public class TimerClass4 : MonoBehaviour
 
         if (next == true)
         {
-            // The progress keys are written only when "done2" already holds a non-zero value;
-            // GetInt returns 0 for a missing key, so on a fresh install this block is skipped.
-            if (PlayerPrefs.GetInt("done2") != 0)
+            // The progress keys are written once: GetInt returns 0 until "done2" is set here.
+            if (PlayerPrefs.GetInt("done2") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 2);
                 PlayerPrefs.SetInt("done2", 1);

@@ -135,9 +135,9 @@ public class TimerClass5 : MonoBehaviour
 
         if (next == true)
         {
-            // GetInt returns 0 for a missing key, so these progress writes happen only once
-            // "done3" already holds a non-zero value.
-            if (PlayerPrefs.GetInt("done3") != 0)
+            // GetInt returns 0 for a missing key, so these progress writes happen until "done3"
+            // is set here.
+            if (PlayerPrefs.GetInt("done3") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 3);
                 PlayerPrefs.SetInt("done3", 1);

@@ -134,8 +134,8 @@ public class TimerClass6 : MonoBehaviour
 
         if (next == true)
         {
-            // A missing key reads as 0, so these writes need "done4" to be non-zero already.
-            if (PlayerPrefs.GetInt("done4") != 0)
+            // A missing key reads as 0, so these writes run until "done4" is set here.
+            if (PlayerPrefs.GetInt("done4") == 0)
             {
                 PlayerPrefs.SetInt("max_levels", 4);
                 PlayerPrefs.SetInt("done4", 1);

@@ -143,7 +143,7 @@ public class TimerClass7 : MonoBehaviour
 
 		if (next == true) {
 
-			if(PlayerPrefs.GetInt("done5")!=0)
+			if(PlayerPrefs.GetInt("done5")==0)
 			{
 				PlayerPrefs.SetInt("max_levels",5);
 				PlayerPrefs.SetInt("done5",1);

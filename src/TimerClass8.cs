@@ -133,7 +133,7 @@ public class TimerClass8 : MonoBehaviour
 		
 		if (next == true) {
 
-			if(PlayerPrefs.GetInt("done6")!=0)
+			if(PlayerPrefs.GetInt("done6")==0)
 			{
 				PlayerPrefs.SetInt("max_levels",6);
 				PlayerPrefs.SetInt("done6",1);

@@ -150,23 +150,24 @@ public class LevelTests : Play
     }
 
     [Theory]
-    [InlineData(2, "Status5.died", 2, "Level1Completed", 8, "LevelSel2", 2, false)]
-    [InlineData(3, "Status5.died", 4, "Level2Completed", 1, "LevelSel2", 2, false)]
-    [InlineData(4, "TimerClass2.enemyLength", 3, "Level3Completed", 1, "LevelSel3", 3, false)]
-    [InlineData(5, "TimerClass3.enemyLength", 8, "Level1Completed", 0, "LevelSel2", 2, false)]
-    [InlineData(6, "TimerClass4.enemyLength", 12, "Level2Completed", 0, "LevelSel3", 3, false)]
-    [InlineData(7, "TimerClass5.enemyLength", 18, " Level3Completed", 0, "LevelSel4", 4, true)]
-    [InlineData(8, "TimerClass6.enemyLength", 24, "Level4Completed", 0, "LevelSel5", 5, false)]
-    [InlineData(9, "TimerClass7.enemyLength", 30, "Level5Completed", 0, "LevelSel6", 6, false)]
-    [InlineData(10, "TimerClass8.enemyLength", 40, "Level6Completed", 0, "LevelSel10", 10, true)]
-    [InlineData(11, "TimerClass9.enemyLength", 30, "Level10Completed", 1, null, 0, false)]
-    public void T3_Win_ShowsMissionCompleteAndGoesOnToNextScene(int scene, string kills, int target, string completed, int popup, string unlock, int value, bool store)
+    [InlineData(2, "Status5.died", 2, "Level1Completed", 8, "LevelSel2", 2, false, 0)]
+    [InlineData(3, "Status5.died", 4, "Level2Completed", 1, "LevelSel2", 2, false, 0)]
+    [InlineData(4, "TimerClass2.enemyLength", 3, "Level3Completed", 1, "LevelSel3", 3, false, 0)]
+    [InlineData(5, "TimerClass3.enemyLength", 8, "Level1Completed", 0, "LevelSel2", 2, false, 1)]
+    [InlineData(6, "TimerClass4.enemyLength", 12, "Level2Completed", 0, "LevelSel3", 3, false, 2)]
+    [InlineData(7, "TimerClass5.enemyLength", 18, " Level3Completed", 0, "LevelSel4", 4, true, 3)]
+    [InlineData(8, "TimerClass6.enemyLength", 24, "Level4Completed", 0, "LevelSel5", 5, false, 4)]
+    [InlineData(9, "TimerClass7.enemyLength", 30, "Level5Completed", 0, "LevelSel6", 6, false, 5)]
+    [InlineData(10, "TimerClass8.enemyLength", 40, "Level6Completed", 0, "LevelSel10", 10, true, 6)]
+    [InlineData(11, "TimerClass9.enemyLength", 30, "Level10Completed", 1, null, 0, false, 0)]
+    public void T3_Win_ShowsMissionCompleteAndGoesOnToNextScene(int scene, string kills, int target, string completed, int popup, string unlock, int value, bool store, int maxLevels)
     {
         Run("load " + scene, "set " + kills + " " + (target - 1), "wait 2.1");
         Assert.False(Shows("missioncomplete"));
         Run("set " + kills + " " + target, "wait 2.1");
         Assert.True(Shows("missioncomplete"));
         Assert.Equal(1, PlayerPrefs.GetInt(completed));
+        Assert.Equal(maxLevels, PlayerPrefs.GetInt("max_levels"));
         Assert.Equal(store, Has(61));
         if (store)
         {
