@@ -59,9 +59,8 @@ public class animationScript : MonoBehaviour {
 			transform.position = Vector3.MoveTowards (transform.position, target2.position, step2);
 			
 		}
-		// This check stays true at target2, so Invoke is scheduled again on every frame, and delay
-		// cancels the pending calls.
-		if (transform.position == target2.transform.position)
+		// Runs once, on arrival at target2, so delay's deathAnim is not replaced by idle again.
+		if (counter == 2 && transform.position == target2.transform.position)
 		{						
 			animation.Stop(fly.name);
 			counter=3;

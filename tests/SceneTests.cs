@@ -68,7 +68,7 @@ public class SceneTests : Play
             if (clips.LastOrDefault() != clip)
                 clips.Add(clip);
         }
-        Assert.Equal(new[] { "deathAnim", "fly", "idle", "deathAnim" }, clips.Take(4));
+        Assert.Equal(new[] { "deathAnim", "fly", "idle", "deathAnim" }, clips);
         Assert.Equal(new Vector3(10, 5, 0), bird.transform.position);
     }
 
