@@ -51,7 +51,7 @@ public class TimerClass1 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		if (Score.isPausee == false) {
+		if (Score.isPausee == false && myTimer > 0) {
 			myTimer -= Time.deltaTime;		//The count down itself, the script removes the time from the total time
 		}
 		isInMyTimer = true;

@@ -61,7 +61,7 @@ public class TimerClass2 : MonoBehaviour {
 			print ("ayayaaaaaaaaaaaaaa");
 		}
 
-		if (Score.isPausee == false) {
+		if (Score.isPausee == false && myTimer > 0) {
 			myTimer -= Time.deltaTime;		//The count down itself, the script removes the time from the total time
 		}
 		isInMyTimer = true;

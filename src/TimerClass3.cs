@@ -191,6 +191,7 @@ public class TimerClass3 : MonoBehaviour {
 	}
 	void abc(){
 		min = false;
+		CancelInvoke("abc");
 	}
 	void load(){
 		PlayerPrefs.SetInt("LevelSel2", 2);

@@ -52,6 +52,7 @@ public class TimerClass4 : MonoBehaviour
        // Statics outlive a scene load, so every flag the win and fail screens latch must be reset
        // here or a restart would open straight onto the old overlay.
        LevelClear = true;
+        Death_Ad = true;
         timer_hide_bool = false;
   
         levelRestart = false;
@@ -128,8 +129,8 @@ public class TimerClass4 : MonoBehaviour
         if (min == true)
         {
             // Queues another three-second Invoke on every OnGUI call while min is true, which can
-            // be several per frame; abc only clears min, so the label disappears after the first
-            // one fires.
+            // be several per frame; abc clears min and the calls still queued, so the label
+            // disappears after the first one fires.
             GUI.Label(new Rect(Screen.width * .4f, Screen.height * .3f, Screen.width * 20, Screen.height * 20), "4 Seconds Added", guiSkin.customStyles[15]);
             Invoke("abc" , 3f);
         }
@@ -253,6 +254,7 @@ public class TimerClass4 : MonoBehaviour
     void abc()
     {
         min = false;
+        CancelInvoke("abc");
     }
 
     void load()

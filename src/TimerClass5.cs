@@ -52,6 +52,7 @@ public class TimerClass5 : MonoBehaviour
         // Statics persist across scene loads, so these must be reset each time a level starts or a
         // restart would reopen the previous outcome.
         LevelClear = true;
+        Death_Ad = true;
         timer_hide_bool = false;
         levelRestart = false;
         enemyLength = 0;
@@ -259,6 +260,7 @@ public class TimerClass5 : MonoBehaviour
     void abc()
     {
         min = false;
+        CancelInvoke("abc");
     }
 
     void load()

@@ -52,6 +52,7 @@ public class TimerClass6 : MonoBehaviour
         // Statics keep their values across scene loads; resetting them here stops a restart from
         // landing on the previous win or fail state.
         LevelClear = true;
+        Death_Ad = true;
         timer_hide_bool = false;
         levelRestart = false;
         enemyLength = 0;
@@ -247,6 +248,7 @@ public class TimerClass6 : MonoBehaviour
     void abc()
     {
         min = false;
+        CancelInvoke("abc");
     }
 
     void load()

@@ -46,6 +46,7 @@ public class TimerClass7 : MonoBehaviour
     void Start()
     {
 		LevelClear = true;
+		Death_Ad = true;
 		timer_hide_bool=false;
 		levelRestart =false;
 		enemyLength = 0;
@@ -199,8 +200,8 @@ public class TimerClass7 : MonoBehaviour
 		// When died equals 14 the failure screen is never shown, even with the clock at zero.
 		if (myTimer <= 0  && Status5.died != 14) {
 
-			// Death_Ad makes these saved flags run only once; it is static and nothing here sets
-			// it back to true.
+			// Death_Ad makes these saved flags run only once; it is static and Start sets it back
+			// to true.
 			if(Death_Ad)
 			{
 				
@@ -275,6 +276,7 @@ public class TimerClass7 : MonoBehaviour
 
 	void abc(){
 		min=false;
+		CancelInvoke("abc");
 	}
 
 

@@ -44,6 +44,7 @@ public class TimerClass8 : MonoBehaviour
     void Start()
     {
 		LevelClear = true;
+		Death_Ad = true;
 		timer_hide_bool=false;
 		levelRestart =false;
 		enemyLength = 0;
@@ -185,8 +186,7 @@ public class TimerClass8 : MonoBehaviour
 		// A died value of 14 blocks the failure screen.
 		if (myTimer <= 0  && Status5.died != 14) {
 
-			// Static and never set back here, so after the first failure in this run of the app
-			// these flags are not written again.
+			// Static and set back by Start, so these flags are written once for each attempt.
 			if(Death_Ad)
 			{
 				
@@ -257,6 +257,7 @@ public class TimerClass8 : MonoBehaviour
 	
 	void abc(){
 		min=false;
+		CancelInvoke("abc");
 	}
 	
 	

@@ -63,7 +63,7 @@ public class TimerClass9 : MonoBehaviour
 			Invoke("lateaye",2);
 		}
 		
-		if(!Score.isPausee)
+		if(!Score.isPausee && myTimer > 0)
 		{
 			myTimer -= Time.deltaTime;
 		}
@@ -200,6 +200,7 @@ public class TimerClass9 : MonoBehaviour
 	
 	void abc(){
 		min=false;
+		CancelInvoke("abc");
 	}
 	
 	
