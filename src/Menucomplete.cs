@@ -329,8 +329,8 @@ public class Menucomplete : MonoBehaviour
 
             // The ten objective screens start to start9 share one layout. Each shows a different
             // objective texture and its play button invokes the loader in the same order: start
-            // invokes asp, start1 asd, up to start9 asd8. Nothing in this class sets any of these
-            // flags to true.
+            // invokes loadScene2, start1 loadScene4, up to start9 loadScene12. Nothing in this class
+            // sets any of these flags to true.
             if (start)
             {
                 first = false;
@@ -338,7 +338,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective1);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asp", 2f);
+                    Invoke("loadScene2", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -358,7 +358,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective2);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd", 2f);
+                    Invoke("loadScene4", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -377,7 +377,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective3);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd1", 2f);
+                    Invoke("loadScene5", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -396,7 +396,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective4);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd2", 2f);
+                    Invoke("loadScene6", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -415,7 +415,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective5);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd3", 2f);
+                    Invoke("loadScene7", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -434,7 +434,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective6);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd4", 2f);
+                    Invoke("loadScene8", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -453,7 +453,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective7);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd5", 2f);
+                    Invoke("loadScene9", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -472,7 +472,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective8);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd6", 2f);
+                    Invoke("loadScene10", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -491,7 +491,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective9);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd7", 2f);
+                    Invoke("loadScene11", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -510,7 +510,7 @@ public class Menucomplete : MonoBehaviour
                 GUI.DrawTexture(new Rect(Screen.width * 0.33f, Screen.height * 0.4f, Screen.width * 0.3f, Screen.height * 0.04f), objective10);
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.6f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[8]))
                 {
-                    Invoke("asd8", 2f);
+                    Invoke("loadScene12", 2f);
                 }
                 if (GUI.Button(new Rect(Screen.width * 0.4f, Screen.height * 0.73f, Screen.width * 0.26f, Screen.height * 0.11f), "", guiSkin.customStyles[9]))
                 {
@@ -570,7 +570,7 @@ public class Menucomplete : MonoBehaviour
                             // Level 1 is always playable. Every level button schedules a load 2
                             // seconds later; nothing blocks repeat taps during that wait, so each
                             // tap queues another Invoke.
-                            Invoke("asp", 2f);
+                            Invoke("loadScene2", 2f);
                         }
                     }
                     if (LevelSel2 == 2)
@@ -578,35 +578,35 @@ public class Menucomplete : MonoBehaviour
                         if (GUI.Button(new Rect(Screen.width * 0.35f, Screen.height * 0.2f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[21]))
                         {
                             print("play level 2");
-                            Invoke("asd", 2f);
+                            Invoke("loadScene4", 2f);
                         }
                     }
                     if (LevelSel3 == 3)
                     {
                         if (GUI.Button(new Rect(Screen.width * 0.67f, Screen.height * 0.2f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[22]))
                         {
-                            Invoke("asd1", 2f);
+                            Invoke("loadScene5", 2f);
                         }
                     }
                     if (LevelSel4 == 4)
                     {
                         if (GUI.Button(new Rect(Screen.width * 0.04f, Screen.height * 0.55f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[23]))
                         {
-                            Invoke("asd2", 2f);
+                            Invoke("loadScene6", 2f);
                         }
                     }
                     if (LevelSel5 == 5)
                     {
                         if (GUI.Button(new Rect(Screen.width * 0.35f, Screen.height * 0.55f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[24]))
                         {
-                            Invoke("asd3", 2f);
+                            Invoke("loadScene7", 2f);
                         }
                     }
                     if (LevelSel6 == 6)
                     {
                         if (GUI.Button(new Rect(Screen.width * 0.67f, Screen.height * 0.55f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[25]))
                         {
-                            Invoke("asd4", 2f);
+                            Invoke("loadScene8", 2f);
                         }
                     }
                     // Back from level selection returns to the weapon screen, not to the top menu.
@@ -626,10 +626,10 @@ public class Menucomplete : MonoBehaviour
 
     /// <summary>
     /// Handlers reached by Invoke by name; renaming any of them silently breaks the matching Invoke
-    /// string. Each one calls Load first and then loads a scene by build index: asp loads 2, and
-    /// asd through asd8 load 4 to 12 in order, so index 3 is never used from this menu.
+    /// string. Each one calls Load first and then loads the scene with the build index in its name,
+    /// so index 3 is never used from this menu.
     /// </summary>
-    void asp()
+    void loadScene2()
     {
 
         Load();
@@ -637,55 +637,55 @@ public class Menucomplete : MonoBehaviour
         // level opens.
         Application.LoadLevel(2);
     }
-    void asd()
+    void loadScene4()
     {
 
         Load();
         Application.LoadLevel(4);
     }
-    void asd1()
+    void loadScene5()
     {
 
         Load();
         Application.LoadLevel(5);
     }
-    void asd2()
+    void loadScene6()
     {
 
         Load();
         Application.LoadLevel(6);
     }
-    void asd3()
+    void loadScene7()
     {
 
         Load();
         Application.LoadLevel(7);
     }
-    void asd4()
+    void loadScene8()
     {
 
         Load();
         Application.LoadLevel(8);
     }
-    void asd5()
+    void loadScene9()
     {
 
         Load();
         Application.LoadLevel(9);
     }
-    void asd6()
+    void loadScene10()
     {
 
         Load();
         Application.LoadLevel(10);
     }
-    void asd7()
+    void loadScene11()
     {
 
         Load();
         Application.LoadLevel(11);
     }
-    void asd8()
+    void loadScene12()
     {
 
         Load();

@@ -6,7 +6,7 @@ public class animm : MonoBehaviour {
 	void Start ()
 	{
 		// Goes to scene 2 after 15 seconds unless the button loads scene 3 first.
-		Invoke ("badl",15);	
+		Invoke ("loadScene2",15);	
 	}
 	
 	
@@ -16,7 +16,7 @@ public class animm : MonoBehaviour {
 	}
 
 
-	void badl(){
+	void loadScene2(){
 				Application.LoadLevel (2);
 	}
 
