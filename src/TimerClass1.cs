@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Level countdown of 65 seconds. Success goes through lateaye rather than straight from
-/// Status5.died, so the mission-complete screen appears 2 seconds after the target is met.
+/// Level countdown of 65 seconds. Success goes through showMissionComplete rather than straight
+/// from Status5.died, so the mission-complete screen appears 2 seconds after the target is met.
 /// </summary>
 public class TimerClass1 : MonoBehaviour {
 	public static bool levelRestart;
@@ -86,10 +86,11 @@ public class TimerClass1 : MonoBehaviour {
 		// later and sets next. Because the success screen pins myTimer to 1, the condition keeps
 		// holding.
 		if (Status5.died == 4 && myTimer > 0) {
-			Invoke ("lateaye", 2);
+			Invoke ("showMissionComplete", 2);
 		}
 
-		// next is set only by lateaye, and cleared by Start and by the next-objective screen.
+		// next is set only by showMissionComplete, and cleared by Start and by the next-objective
+		// screen.
 		if (next) {
 			PlayerPrefs.SetInt("Level2Completed", 1);
 			MissionComplete_bool = true;
@@ -153,7 +154,7 @@ public class TimerClass1 : MonoBehaviour {
 		Load ();
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
-	void lateaye (){
+	void showMissionComplete (){
 		next = true;
 	}
 	void Load(){

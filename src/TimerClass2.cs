@@ -54,10 +54,10 @@ public class TimerClass2 : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// Checked every frame, so while enemyLength stays at 3 a new lateaye call is queued each
-		// frame. The first one sets next 2 seconds after the third count.
+		// Checked every frame, so while enemyLength stays at 3 a new showMissionComplete call is
+		// queued each frame. The first one sets next 2 seconds after the third count.
 		if (enemyLength == 3) {
-			Invoke("lateaye", 2);
+			Invoke("showMissionComplete", 2);
 			print ("ayayaaaaaaaaaaaaaa");
 		}
 
@@ -157,7 +157,7 @@ public class TimerClass2 : MonoBehaviour {
 		Load ();
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
-	void lateaye (){
+	void showMissionComplete (){
 		next = true;
 	}
 	void Load(){

@@ -62,9 +62,9 @@ public class TimerClass3 : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		if (enemyLength == 8) {
-			// lateaye is found by name and queued every frame while the count stays at 8. The
-			// first call sets next after 2 seconds.
-			Invoke("lateaye", 2);
+			// showMissionComplete is found by name and queued every frame while the count stays at
+			// 8. The first call sets next after 2 seconds.
+			Invoke("showMissionComplete", 2);
 		}
 
 
@@ -97,7 +97,7 @@ public class TimerClass3 : MonoBehaviour {
 	void OnGUI()
 	{	if (min) {
 			GUI.Label( new Rect(Screen.width*0.30f, Screen.height*0.25f, Screen.width*20, Screen.height*20), "4 Seconds Added", guiSkin.customStyles[15]);
-			Invoke("abc", 3);
+			Invoke("hideSecondsAdded", 3);
 
 		}
 
@@ -189,16 +189,16 @@ public class TimerClass3 : MonoBehaviour {
 			GUI.Label( new Rect(Screen.width*0.15f, Screen.height*0.07f, (Screen.width * 3), (Screen.height*3)), textTime, guiSkin.customStyles[15]);
 		} 
 	}
-	void abc(){
+	void hideSecondsAdded(){
 		min = false;
-		CancelInvoke("abc");
+		CancelInvoke("hideSecondsAdded");
 	}
 	void load(){
 		PlayerPrefs.SetInt("LevelSel2", 2);
 		Load ();
 		Application.LoadLevel (Application.loadedLevel + 1);
 	}
-	void lateaye (){
+	void showMissionComplete (){
 		next = true;
 	}
 	void Load(){

@@ -83,7 +83,7 @@ public class TimerClass4 : MonoBehaviour
         // queued each frame; next only ever turns true, so the repeats do no harm.
         if (enemyLength == 12)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showMissionComplete", 2f);
         }
      
 
@@ -129,10 +129,10 @@ public class TimerClass4 : MonoBehaviour
         if (min == true)
         {
             // Queues another three-second Invoke on every OnGUI call while min is true, which can
-            // be several per frame; abc clears min and the calls still queued, so the label
-            // disappears after the first one fires.
+            // be several per frame; hideSecondsAdded clears min and the calls still queued, so the
+            // label disappears after the first one fires.
             GUI.Label(new Rect(Screen.width * .4f, Screen.height * .3f, Screen.width * 20, Screen.height * 20), "4 Seconds Added", guiSkin.customStyles[15]);
-            Invoke("abc" , 3f);
+            Invoke("hideSecondsAdded" , 3f);
         }
 
         GUI.DrawTexture(new Rect(Screen.width * .02f, Screen.height * .02f, Screen.width * .3f, Screen.height * .15f), time);
@@ -251,10 +251,10 @@ public class TimerClass4 : MonoBehaviour
         }
     }
 
-    void abc()
+    void hideSecondsAdded()
     {
         min = false;
-        CancelInvoke("abc");
+        CancelInvoke("hideSecondsAdded");
     }
 
     void load()
@@ -267,7 +267,7 @@ public class TimerClass4 : MonoBehaviour
         Application.LoadLevel(Application.loadedLevel + 1);
     }
 
-    void lateaye()
+    void showMissionComplete()
     {
         next = true;
      }

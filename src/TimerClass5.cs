@@ -83,7 +83,7 @@ public class TimerClass5 : MonoBehaviour
         // set next to true again.
         if (enemyLength == 18)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showMissionComplete", 2f);
         }
 
 
@@ -128,7 +128,7 @@ public class TimerClass5 : MonoBehaviour
             GUI.Label(new Rect(Screen.width * .3f  , Screen.height * .25f, Screen.width * 20, Screen.height * 20), "4 Seconds Added" ,guiSkin.customStyles[15]);
              // While min is set this queues an Invoke on every GUI pass; the first to fire clears
              // min.
-             Invoke("abc" , 3f);
+             Invoke("hideSecondsAdded" , 3f);
         }
         
 
@@ -257,10 +257,10 @@ public class TimerClass5 : MonoBehaviour
     }
 
 
-    void abc()
+    void hideSecondsAdded()
     {
         min = false;
-        CancelInvoke("abc");
+        CancelInvoke("hideSecondsAdded");
     }
 
     void load()
@@ -273,7 +273,7 @@ public class TimerClass5 : MonoBehaviour
         Application.LoadLevel(Application.loadedLevel + 1);
     }
 
-    void lateaye()
+    void showMissionComplete()
     {
         next = true;
      }

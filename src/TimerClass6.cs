@@ -82,7 +82,7 @@ public class TimerClass6 : MonoBehaviour
         // repeatedly; each one only sets next to true.
         if (enemyLength == 24)
         {
-            Invoke("lateaye", 2f);
+            Invoke("showMissionComplete", 2f);
         }
 
 
@@ -127,7 +127,7 @@ public class TimerClass6 : MonoBehaviour
             GUI.Label(new Rect(Screen.width * .3f  , Screen.height * .25f, Screen.width * 20, Screen.height * 20), "4 Seconds Added" ,guiSkin.customStyles[15]);
              // Each GUI pass queues another Invoke while min is true; the earliest to fire ends
              // the label.
-             Invoke("abc" , 3f);
+             Invoke("hideSecondsAdded" , 3f);
         }
         
 
@@ -245,10 +245,10 @@ public class TimerClass6 : MonoBehaviour
     }
 
 
-    void abc()
+    void hideSecondsAdded()
     {
         min = false;
-        CancelInvoke("abc");
+        CancelInvoke("hideSecondsAdded");
     }
 
     void load()
@@ -260,7 +260,7 @@ public class TimerClass6 : MonoBehaviour
         Application.LoadLevel(Application.loadedLevel + 1);
     }
 
-    void lateaye()
+    void showMissionComplete()
     {
         next = true;
      }

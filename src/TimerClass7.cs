@@ -70,7 +70,7 @@ public class TimerClass7 : MonoBehaviour
 		if(enemyLength==30)
 		{
 			
-			Invoke("lateaye",2);
+			Invoke("showMissionComplete",2);
 		}
 
 		     // The clock only stops while the pause flag is set, so the time is counted in seconds
@@ -132,7 +132,7 @@ public class TimerClass7 : MonoBehaviour
 
 			// Clears the "2 Seconds Added" banner three seconds later; a new call is scheduled
 			// every GUI pass while min is true.
-			Invoke ("abc",3);
+			Invoke ("hideSecondsAdded",3);
 		}
 
 
@@ -274,9 +274,9 @@ public class TimerClass7 : MonoBehaviour
 		
 		}
 
-	void abc(){
+	void hideSecondsAdded(){
 		min=false;
-		CancelInvoke("abc");
+		CancelInvoke("hideSecondsAdded");
 	}
 
 
@@ -288,7 +288,7 @@ public class TimerClass7 : MonoBehaviour
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 
-	void lateaye(){
+	void showMissionComplete(){
 		
 		next = true ;
 

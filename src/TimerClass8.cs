@@ -64,11 +64,11 @@ public class TimerClass8 : MonoBehaviour
 	void Update ()
 	{
 		// Repeats every frame while the count stays at 40, and each pass queues another call to
-		// lateaye.
+		// showMissionComplete.
 		if(enemyLength==40)
 		{
 			
-			Invoke("lateaye",2);
+			Invoke("showMissionComplete",2);
 		}
 		
 		if(!Score.isPausee)
@@ -124,7 +124,7 @@ public class TimerClass8 : MonoBehaviour
 			GUI.Label (new Rect(Screen.width*0.3f, Screen.height*0.25f,Screen.width*20, Screen.height*20 ),
 			           " 2 Seconds Added",guiSkin.customStyles [15] );
 			
-			Invoke ("abc",3);
+			Invoke ("hideSecondsAdded",3);
 		}
 		
 		
@@ -255,9 +255,9 @@ public class TimerClass8 : MonoBehaviour
 		
 	}
 	
-	void abc(){
+	void hideSecondsAdded(){
 		min=false;
-		CancelInvoke("abc");
+		CancelInvoke("hideSecondsAdded");
 	}
 	
 	
@@ -270,7 +270,7 @@ public class TimerClass8 : MonoBehaviour
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 	
-	void lateaye(){
+	void showMissionComplete(){
 		
 		next = true ;
 		

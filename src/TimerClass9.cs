@@ -60,7 +60,7 @@ public class TimerClass9 : MonoBehaviour
 		if(enemyLength==30)
 		{
 			
-			Invoke("lateaye",2);
+			Invoke("showMissionComplete",2);
 		}
 		
 		if(!Score.isPausee && myTimer > 0)
@@ -111,7 +111,7 @@ public class TimerClass9 : MonoBehaviour
 			GUI.Label (new Rect(Screen.width*0.3f, Screen.height*0.25f,Screen.width*20, Screen.height*20 ),
 			           " 2 Seconds Added",guiSkin.customStyles [15] );
 			
-			Invoke ("abc",3);
+			Invoke ("hideSecondsAdded",3);
 		}
 		
 		
@@ -198,9 +198,9 @@ public class TimerClass9 : MonoBehaviour
 		
 	}
 	
-	void abc(){
+	void hideSecondsAdded(){
 		min=false;
-		CancelInvoke("abc");
+		CancelInvoke("hideSecondsAdded");
 	}
 	
 	
@@ -210,7 +210,7 @@ public class TimerClass9 : MonoBehaviour
 		Application.LoadLevel(Application.loadedLevel + 1);
 	}
 	
-	void lateaye(){
+	void showMissionComplete(){
 		
 		nex = true ;
 		
