@@ -8,7 +8,7 @@ public class Score : MonoBehaviour
 {
     public static int score;
     public static bool isPausee;
-    public static bool haha;
+    public static bool canPause;
 
     public Texture pas;
 
@@ -32,7 +32,7 @@ public class Score : MonoBehaviour
     {
 
         isPausee = false;
-        haha = true;
+        canPause = true;
 
         // Stored "paused" flag is cleared so every level load starts unpaused.
         PlayerPrefs.SetInt("paused", 0);
@@ -93,9 +93,10 @@ public class Score : MonoBehaviour
     {
         if (!isPausee)
         {
-            if (haha)
+            if (canPause)
             {
-                // Escape opens the pause menu as well as the button, but only while haha is true.
+                // Escape opens the pause menu as well as the button, but only while canPause is
+                // true.
                 if (GUI.Button(new Rect(Screen.width * 0.92f, Screen.height * 0.03f, Screen.width * 0.08f, Screen.height * 0.1f), string.Empty, guiSkin.customStyles[31]) || Input.GetKeyDown(KeyCode.Escape))
                 {
                     isPausee = true;
@@ -161,7 +162,7 @@ public class Score : MonoBehaviour
             if (GUI.Button(new Rect(Screen.width * 0.35f, Screen.height * 0.51f, Screen.width * 0.3f, Screen.height * 0.11f), string.Empty, guiSkin.customStyles[10]) || Input.GetKeyDown(KeyCode.R))
             {
 
-                Invoke("Slow", 2f);
+                Invoke("restartLater", 2f);
 
 
                 if (Application.loadedLevel == 3)
@@ -252,7 +253,7 @@ public class Score : MonoBehaviour
     /// Sets the same scene-to-timer restart flags as the restart button, then reloads the current
     /// scene.
     /// </summary>
-    void Slow()
+    void restartLater()
     {
         if (Application.loadedLevel == 3)
         {
@@ -298,7 +299,7 @@ public class Score : MonoBehaviour
         Application.LoadLevel(Application.loadedLevel);
 
 
-        Invoke("Slow", 2f);
+        Invoke("restartLater", 2f);
         Application.LoadLevel(Application.loadedLevel);
     }
 

@@ -112,7 +112,7 @@ public class TimerClass : MonoBehaviour {
 			// Clamped to 0 so the display never shows a negative time.
 			myTimer = 0;
 			PlayerPrefs.SetInt("GameOver", 0);
-			Score.haha = false;
+			Score.canPause = false;
 			cam.SetActive(true);
 			player.SetActive(false);
 			GUI.DrawTexture(new Rect(Screen.width*0.31f, Screen.height*0.05f, Screen.width*0.42f, Screen.height*0.9f), levelfail);

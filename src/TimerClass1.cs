@@ -109,7 +109,7 @@ public class TimerClass1 : MonoBehaviour {
 		}
 		// Once Status5.died reaches 4, running out of time no longer shows the fail screen.
 		if (myTimer <=0 && Status5.died != 4) {
-			Score.haha = false;
+			Score.canPause = false;
 			PlayerPrefs.SetInt("GameOver", 0);
 			GameOver_bool = true;
 			myTimer = 0;

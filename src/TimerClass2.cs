@@ -110,7 +110,7 @@ public class TimerClass2 : MonoBehaviour {
 			}
 		}
 		if (myTimer <=0 && Status5.died != 4) {
-			Score.haha = false;
+			Score.canPause = false;
 			PlayerPrefs.SetInt("GameOver", 0);
 			GameOver_bool = true;
 			// Shows and frees the cursor so the restart and menu buttons can be clicked.

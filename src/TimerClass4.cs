@@ -199,7 +199,7 @@ public class TimerClass4 : MonoBehaviour
             GameOver_bool = true;
             Screen.showCursor = true;
             Screen.lockCursor = false;
-            Score.haha = false;
+            Score.canPause = false;
             cam.SetActive(true);
             player.SetActive(false);
             GUI.DrawTexture(new Rect(Screen.width * .34f, Screen.height * .1f, Screen.width * .4f, Screen.height * .8f), levelfail);

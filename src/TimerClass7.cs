@@ -217,7 +217,7 @@ public class TimerClass7 : MonoBehaviour
 			GameOver_bool=true;
 			Screen.showCursor = true;
 			Screen.lockCursor = false;
-			Score.haha=false;
+			Score.canPause=false;
 			cam.SetActive (true);
 			player.SetActive (false);
 

@@ -197,7 +197,7 @@ public class TimerClass8 : MonoBehaviour
 				Death_Ad=false;
 			}
 			myTimer = 0;
-			Score.haha=false;
+			Score.canPause=false;
 			timer_hide_bool=true;
 			GameOver_bool=true;
 			Screen.showCursor = true;

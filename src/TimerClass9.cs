@@ -146,7 +146,7 @@ public class TimerClass9 : MonoBehaviour
 		if (myTimer <= 0  && Status5.died != 14) {
 			myTimer = 0;
 			PlayerPrefs.SetInt("GameOver",0);
-			Score.haha=false;
+			Score.canPause=false;
 			GameOver_bool=true;
 			cam.SetActive (true);
 			player.SetActive (false);
