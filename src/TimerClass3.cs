@@ -36,7 +36,7 @@ public class TimerClass3 : MonoBehaviour {
 	public static bool min;
 	public static bool MissionComplete_bool;
 	public static bool GameOver_bool;
-	private bool timer_show_bool;
+	private bool timer_hide_bool;
 	public int i;
 	
 	// Use this for initialization
@@ -44,7 +44,7 @@ public class TimerClass3 : MonoBehaviour {
 		// Death_Ad and LevelClear are static and keep their value across scene loads. Resetting
 		// them here re-arms the one-time blocks below for each attempt.
 		Death_Ad = true;
-		timer_show_bool = false;
+		timer_hide_bool = false;
 		LevelClear = true;
 		levelRestart = false;
 		enemyLength = 0;
@@ -122,7 +122,7 @@ public class TimerClass3 : MonoBehaviour {
 			}
 			// Freezes textTime at its last value, since myTimer is now pinned to 1 or 0 and would
 			// otherwise be shown.
-			timer_show_bool = true;
+			timer_hide_bool = true;
 			MissionComplete_bool = true;
 			myTimer = 1;
 			cam.SetActive(true);
@@ -150,7 +150,7 @@ public class TimerClass3 : MonoBehaviour {
 				Death_Ad = false;
 			}
 			myTimer = 0;
-			timer_show_bool = true;
+			timer_hide_bool = true;
 			GameOver_bool = true;
 			Screen.showCursor = true;
 			Screen.lockCursor = false;
@@ -183,7 +183,7 @@ public class TimerClass3 : MonoBehaviour {
 		}
 		
 		if(isInMyTimer == true){
-			if(timer_show_bool != true){
+			if(timer_hide_bool != true){
 				textTime = string.Format("{0:00}:{1:00}:{2:00}", minutes, seconds, fraction);
 			}
 			GUI.Label( new Rect(Screen.width*0.15f, Screen.height*0.07f, (Screen.width * 3), (Screen.height*3)), textTime, guiSkin.customStyles[15]);
