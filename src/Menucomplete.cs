@@ -562,16 +562,13 @@ public class Menucomplete : MonoBehaviour
                 // i is never assigned in this class, so it stays 0 and this block always runs.
                 if (i == 0)
                 {
-                    if (i == 0)
+                    if (GUI.Button(new Rect(Screen.width * 0.04f, Screen.height * 0.2f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[19]))
                     {
-                        if (GUI.Button(new Rect(Screen.width * 0.04f, Screen.height * 0.2f, Screen.width * 0.32f, Screen.height * 0.3f), "", guiSkin.customStyles[19]))
-                        {
-                            print("play level 1");
-                            // Level 1 is always playable. Every level button schedules a load 2
-                            // seconds later; nothing blocks repeat taps during that wait, so each
-                            // tap queues another Invoke.
-                            Invoke("loadScene2", 2f);
-                        }
+                        print("play level 1");
+                        // Level 1 is always playable. Every level button schedules a load 2
+                        // seconds later; nothing blocks repeat taps during that wait, so each
+                        // tap queues another Invoke.
+                        Invoke("loadScene2", 2f);
                     }
                     if (LevelSel2 == 2)
                     {

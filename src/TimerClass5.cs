@@ -227,7 +227,6 @@ public class TimerClass5 : MonoBehaviour
             // Clearing next and pinning the timer at 1 suppress both outcome screens while the
             // popup shows.
             next = false;
-            next = false;
             myTimer = 1;
             GUI.DrawTexture(new Rect(Screen.width * .31f, Screen.height * .05f, Screen.width * .42f, Screen.height * .9f), objective_level2);
            GUI.DrawTexture(new Rect(Screen.width * .33f, Screen.height * .4f , Screen.width * .3f, Screen.height * .04f), objective2);
@@ -235,7 +234,7 @@ public class TimerClass5 : MonoBehaviour
            if (GUI.Button(new Rect(Screen.width * .4f, Screen.height * .6f, Screen.width * .26f, Screen.height * .11f), string.Empty, guiSkin.customStyles[1]))
            {
                Status5.died = 0;
-               Invoke("load", 2f); ;
+               Invoke("load", 2f);
            }
 
            if (GUI.Button(new Rect(Screen.width * .40f, Screen.height * .73f, Screen.width * .26f, Screen.height * .11f), string.Empty,guiSkin.customStyles[9]) )

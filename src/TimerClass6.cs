@@ -216,7 +216,6 @@ public class TimerClass6 : MonoBehaviour
             // Clearing next and holding the timer at 1 keep both outcome screens hidden under the
             // popup.
             next = false;
-            next = false;
             myTimer = 1;
             GUI.DrawTexture(new Rect(Screen.width * .31f, Screen.height * .05f, Screen.width * .42f, Screen.height * .9f), objective_level2);
            GUI.DrawTexture(new Rect(Screen.width * .33f, Screen.height * .4f , Screen.width * .3f, Screen.height * .04f), objective2);
@@ -224,7 +223,7 @@ public class TimerClass6 : MonoBehaviour
            if (GUI.Button(new Rect(Screen.width * .4f, Screen.height * .6f, Screen.width * .26f, Screen.height * .11f), string.Empty, guiSkin.customStyles[1]))
            {
                Status5.died = 0;
-               Invoke("load", 2f); ;
+               Invoke("load", 2f);
            }
 
            if (GUI.Button(new Rect(Screen.width * .40f, Screen.height * .73f, Screen.width * .26f, Screen.height * .11f), string.Empty,guiSkin.customStyles[9]) )

@@ -244,8 +244,6 @@ public class TimerClass7 : MonoBehaviour
 		{
 
 			next=false;
-		
-			next = false;
 			myTimer=1;
 			GUI.DrawTexture(new Rect(Screen.width*0.34f,Screen.height*0.1f,Screen.width*0.4f,Screen.height*0.8f),levelfail);
 			if(	GUI.Button (new Rect(Screen.width*0.4f,Screen.height*0.5f,Screen.width*0.3f,Screen.height*0.11f),string.Empty, guiSkin.customStyles [10]))

@@ -227,7 +227,6 @@ public class TimerClass8 : MonoBehaviour
 			print("aye hioooo");
 			
 			next = false;
-			next = false;
 			myTimer=1;
 			GUI.DrawTexture(new Rect(Screen.width*0.31f,Screen.height*0.05f,Screen.width*0.42f,Screen.height*0.9f),objective_level2);
 			GUI.DrawTexture(new Rect(Screen.width*0.34f,Screen.height*0.36f,Screen.width*0.3f,Screen.height*0.11f),objective2);
